@@ -37,4 +37,9 @@ namespace BricscadApp
         [MethodImpl(MethodImplOptions.InternalCall), DispId(14)]
         void Delete();
     }
+    
+    [ComImport, Guid("01374CB7-5D3B-4556-800C-9BFC71BBEC42")]
+    public interface AcadSelectionSet : IAcadSelectionSet
+    {
+    }
 }

@@ -25,4 +25,9 @@ namespace BricscadApp
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020019)]
         void Delete();
     }
+    
+    [ComImport, Guid("618F1FE3-4CF9-41D4-A070-387C8560D4EC")]
+    public interface AcadToolbar : IAcadToolbar
+    {
+    }
 }

@@ -16,4 +16,9 @@ namespace BricscadApp
         [DispId(0x60020010), MethodImpl(MethodImplOptions.InternalCall)]
         void Delete();
     }
+    
+    [ComImport, Guid("EBCED992-0BB7-4165-B4D6-44261F377565")]
+    public interface AcadToolbarItem : IAcadToolbarItem
+    {
+    }
 }
