@@ -1,5 +1,5 @@
 #:project ../stubs/Bricscad/Bricscad.csproj
-// Selects from a stand-in drawing through the interop types.
+// Selects from a stand-in drawing and builds a toolbar, through the interop types.
 using Bricscad;
 using BricscadApp;
 using BricscadDb;
@@ -12,3 +12,11 @@ foreach (Entity entity in set)
 {
     Console.WriteLine($"Selected {entity.Type} on {entity.Layer} at ({entity.X}, {entity.Y})");
 }
+
+AcadToolbar toolbar = ((IAcadToolbars) new Toolbars()).Add("Draw");
+toolbar.AddToolbarButton(0, "Line", "Draws a line", "_line");
+toolbar.AddToolbarButton(1, "Circle", "Draws a circle", "_circle");
+toolbar.AddSeparator(1);
+toolbar.Dock(AcToolbarDockStatus.acToolbarDockLeft);
+var items = toolbar.Cast<ToolbarItem>().Select(item => item.Name ?? "separator");
+Console.WriteLine($"Toolbar Draw, {((Toolbar) toolbar).DockStatus}: {string.Join(", ", items)}");

@@ -1,4 +1,4 @@
-// Stands in for BricsCAD, which does not run here: a drawing and its selection sets, in memory.
+// Stands in for BricsCAD, which does not run here: a drawing, its selection sets and toolbars, in memory.
 namespace Bricscad;
 
 using BricscadApp;
@@ -97,4 +97,53 @@ public class SelectionSet(Drawing drawing, string name) : AcadSelectionSet
         }
         return inside;
     }
+}
+
+public class Toolbars : IAcadToolbars
+{
+    internal readonly List<Toolbar> List = [];
+
+    public AcadToolbar Item(object Index) => Index is string name ? List.First(toolbar => toolbar.Name == name) : List[(int) Index];
+    public IEnumerator GetEnumerator() => List.GetEnumerator();
+    public AcadToolbar Add(string ToolbarName)
+    {
+        List.Add(new Toolbar(this, ToolbarName));
+        return List[^1];
+    }
+}
+
+public class Toolbar(Toolbars toolbars, string name) : AcadToolbar
+{
+    internal readonly List<ToolbarItem> Items = [];
+    public readonly string Name = name;
+    public AcToolbarDockStatus DockStatus;
+    public int Top, Left, FloatRows;
+
+    public AcadToolbarItem Item(object Index) => Index is string name ? Items.First(item => item.Name == name) : Items[(int) Index];
+    public IEnumerator GetEnumerator() => Items.GetEnumerator();
+    public AcadToolbarItem AddToolbarButton(object Index, string Name, string HelpString, string Macro, object FlyoutButton) =>
+        Insert(Index, new ToolbarItem(this) { Name = Name, HelpString = HelpString, Macro = Macro, Flyout = FlyoutButton is true });
+    public AcadToolbarItem AddSeparator(object Index) => Insert(Index, new ToolbarItem(this));
+    public void Dock(AcToolbarDockStatus Side) => DockStatus = Side;
+    public void Float(int top, int left, int NumberFloatRows) => (DockStatus, Top, Left, FloatRows) = (AcToolbarDockStatus.acToolbarFloating, top, left, NumberFloatRows);
+    public void Delete() => toolbars.List.Remove(this);
+
+    // An index past the end appends.
+    private ToolbarItem Insert(object Index, ToolbarItem item)
+    {
+        Items.Insert(Math.Min((int) Index, Items.Count), item);
+        return item;
+    }
+}
+
+// A button, or a separator when it has no name.
+public class ToolbarItem(Toolbar toolbar) : AcadToolbarItem
+{
+    public string Name, HelpString, Macro, SmallIconName, LargeIconName, FlyoutMenuGroupName, FlyoutToolbarName;
+    public bool Flyout;
+
+    public void GetBitmaps(out string SmallIconName, out string LargeIconName) => (SmallIconName, LargeIconName) = (this.SmallIconName, this.LargeIconName);
+    public void SetBitmaps(string SmallIconName, string LargeIconName) => (this.SmallIconName, this.LargeIconName) = (SmallIconName, LargeIconName);
+    public void AttachToolbarToFlyout(string MenuGroupName, string ToolbarName) => (FlyoutMenuGroupName, FlyoutToolbarName) = (MenuGroupName, ToolbarName);
+    public void Delete() => toolbar.Items.Remove(this);
 }
